@@ -1,0 +1,25 @@
+using Castle.ActiveRecord;
+using Castle.ActiveRecord.Queries;
+using NHibernate.Expression;
+
+using JPKC.DAL.LORLALOR;
+
+
+namespace JPKC.BFL.LORLALOR
+{
+    public class KECHENGBFL
+    {
+         public static KECHENG GetKCByID(decimal KCID)
+        {
+            try
+            {
+                KECHENG kecheng = KECHENG.Find(KCID);
+                return kecheng;
+            }
+            catch 
+            {
+                return null;
+            }
+        }
+    }
+} 
