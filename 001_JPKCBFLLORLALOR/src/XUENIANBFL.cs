@@ -1,6 +1,5 @@
 using Castle.ActiveRecord;
-using Castle.ActiveRecord.Queries;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using JPKC.DAL.LORLALOR;
 
