@@ -4,6 +4,7 @@ using System.Linq;
 using Castle.ActiveRecord;
 using JPKC.BFL.LORLALOR;
 using JPKC.DAL.LORLALOR;
+using Npgsql;
 using Xunit;
 
 namespace JPKC.Tests
@@ -54,9 +55,15 @@ namespace JPKC.Tests
 		}
 
 		[Fact]
-		public void GetKCByIDGivesNullForAnUnknownId()
+		public void GetKCByIDGivesNullForAnUnknownIdButThrowsForAnUnreadableCourse()
 		{
 			Assert.Null(KECHENGBFL.GetKCByID(8));
+			using (var connection = new NpgsqlConnection(Environment.GetEnvironmentVariable("JPKC_DB")))
+			{
+				connection.Open();
+				new NpgsqlCommand("INSERT INTO KECHENG (KC_ID, KC_SBSJ, KC_PZSJ, KC_DELETELAG) VALUES (9, '10000-01-01', '2024-06-01', false)", connection).ExecuteNonQuery();
+			}
+			Assert.ThrowsAny<Exception>(() => KECHENGBFL.GetKCByID(9));
 		}
 
 		[Fact]

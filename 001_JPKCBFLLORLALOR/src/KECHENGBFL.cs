@@ -1,4 +1,5 @@
 using Castle.ActiveRecord;
+using NHibernate;
 using NHibernate.Criterion;
 
 using JPKC.DAL.LORLALOR;
@@ -15,7 +16,7 @@ namespace JPKC.BFL.LORLALOR
                 KECHENG kecheng = KECHENG.Find(KCID);
                 return kecheng;
             }
-            catch 
+            catch (ObjectNotFoundException)
             {
                 return null;
             }
