@@ -15,7 +15,7 @@ namespace JPKC.DAL.LORLALOR
 		private DateTime _kCPZSJ;
 		private bool _kCDELETELAG;
 		private JIBIE _jIBIE;
-		private XUENIAN _xUENIAM;
+		private XUENIAN _xUENIAN;
 		private string _kCIndexPage;
 
 		/// <summary>
@@ -97,8 +97,8 @@ namespace JPKC.DAL.LORLALOR
 		[BelongsTo("XN_ID")]
 		public XUENIAN XUENIAN
 		{
-			get{return _xUENIAM;}
-			set{_xUENIAM = value;}
+			get{return _xUENIAN;}
+			set{_xUENIAN = value;}
 		}
 
 
