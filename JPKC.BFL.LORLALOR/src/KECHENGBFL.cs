@@ -13,8 +13,7 @@ namespace JPKC.BFL.LORLALOR
         {
             try
             {
-                KECHENG kecheng = KECHENG.Find(KCID);
-                return kecheng;
+                return KECHENG.Find(KCID);
             }
             catch (ObjectNotFoundException)
             {
